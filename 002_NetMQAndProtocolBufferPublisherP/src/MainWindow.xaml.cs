@@ -37,9 +37,7 @@ namespace NetMQAndProtocolBuffer.PublisherPattern.Server
             var serverTask = Task.Factory.StartNew(() =>
             {
                 
-                using (var context = NetMQContext.Create())
-                {
-                    using (var server = context.CreatePublisherSocket())
+                    using (var server = new PublisherSocket())
                     {
                         server.Bind("tcp://127.0.0.1:5556");
                         Random rdn = new Random();
@@ -52,13 +50,13 @@ namespace NetMQAndProtocolBuffer.PublisherPattern.Server
                             var relhumidity = rdn.Next(0, 90);
 
                             //use the WeatherMessage in the PBProtocol
-                            WeatherMessage weatherMessage = new WeatherMessage() { Command = WeatherMessage.CommandType.FREE_WEATHER, Content = String.Format("{0} {1} {2}", zip, temperature, relhumidity) };
+                            WeatherMessage weatherMessage = new WeatherMessage() { Command = WeatherMessage.CommandType.Weather, Content = String.Format("{0} {1} {2}", zip, temperature, relhumidity) };
 
                             using (MemoryStream memStream = new MemoryStream())
                             {
                                 Serializer.Serialize(memStream, weatherMessage);
                                 
-                                server.Send(memStream.ToArray());
+                                server.SendFrame(memStream.ToArray());
                             }
 
                             WriteLine(String.Format("Publisher send message: {0} {1} {2}", zip, temperature, relhumidity));
@@ -66,7 +64,6 @@ namespace NetMQAndProtocolBuffer.PublisherPattern.Server
                             Thread.Sleep(100);
                         }
                     }
-                }
             });
         }
         
