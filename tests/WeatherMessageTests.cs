@@ -1,5 +1,4 @@
 using System.IO;
-using NetMQAndProtocolBuffer.PBProtocol;
 using ProtoBuf;
 using Xunit;
 
